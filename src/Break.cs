@@ -1,7 +1,6 @@
 using System;
 
 using Intel.DAL.Common.BaseException;
-using Intel.DAL.Builders.BuilderProperties;
 
 namespace Intel.DAL.Builders
 {
