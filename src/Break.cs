@@ -72,10 +72,13 @@ namespace Intel.DAL.Builders
                 {
                     throw new BreakAllBreakArgsException("BreakAll can't have more than two arguments, check the spacing");
                 }
+                else if (strLCBreak.Length < 2)
+                {
+                    throw new BreakAllBreakArgsException("BreakAll needs a value, off or global");
+                }
 
-                // This expects exactly two tokens. A bare keyword with no value fails when the
-                // second token is read, and Enum.Parse rejects any value other than off or global,
-                // ignoring case.
+                // This expects exactly two tokens. Enum.Parse rejects any value other than off or
+                // global, ignoring case.
                 return new BreakAllBreak((EBreakAll)Enum.Parse(typeof(EBreakAll), strLCBreak[1], true));
 
             }
@@ -84,6 +87,10 @@ namespace Intel.DAL.Builders
                 if (strLCBreak.Length > 2)
                 {
                     throw new SWBreakArgsException("Software break can't have more than two arguments, check the spacing");
+                }
+                else if (strLCBreak.Length < 2)
+                {
+                    throw new SWBreakArgsException("Software break needs a name and an address");
                 }
                 // The first token becomes the name and the second is parsed as the address, so the
                 // address must follow the name after exactly one space.
@@ -96,6 +103,10 @@ namespace Intel.DAL.Builders
                 if (strLCBreak.Length > 5)
                 {
                     throw new HWBreakArgsException("Hardware break can't have more than five arguments, check the spacing");
+                }
+                else if (strLCBreak.Length < 4)
+                {
+                    throw new HWBreakArgsException("Hardware break needs at least four arguments: name, address, type and scope");
                 }
 
                 HardwareBreak hwBreak = new HardwareBreak();
@@ -240,9 +251,9 @@ namespace Intel.DAL.Builders
         {
             get
             {
-                // The name is always returned in upper case. This throws if Name was never set, as
-                // with the parameterless constructor.
-                return base.Name.ToUpper();
+                // The name is always returned in upper case. It stays null if Name was never set, as
+                // with the parameterless constructor, so ToString prints the no-name placeholder.
+                return base.Name?.ToUpper();
             }
             set
             {

@@ -86,6 +86,7 @@ namespace Intel.DAL.Builders.Tests
             Assert.Contains(init.ToString(), new[] { "INIT set to break", "INIT set to true" });
             Assert.Equal(EBreakAction.Step, smm.Action);
             Assert.Equal("SMM set to step", smm.ToString());
+            Assert.Equal("[no name] set to step", new RedirectionBreak() { Action = EBreakAction.Step }.ToString());
         }
 
         [Fact]
