@@ -366,7 +366,7 @@ namespace Intel.DAL.Builders
         {
             // Null checks keep ToString usable on a partly filled break, such as one without a
             // debug register.
-            string strDebugRegister = (this.DebugRegister != null) ? this.DebugRegister.ToString().ToLower() : ""; 
+            string strDebugRegister = (this.DebugRegister != null) ? this.DebugRegister.ToLower() : ""; 
             string strBreakAddress = (this.BreakAddress != null) ? this.BreakAddress.ToString().ToLower() : ""; 
             string strIsEnabled = (this.Enabled) ? "enabled" : "disabled";
 
